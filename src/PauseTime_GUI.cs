@@ -2802,7 +2802,7 @@ public class PauseTime_GUI : MonoBehaviour
                                                 buyValueTextOfCapCopter.text = "" + (intPrefsVal_1 * 2);
 
                                                 EncryptedPlayerPrefs.Prefs.SetInt("TotalCoins", intPrefsVal);
-                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterCapCounter", intPrefsVal_2++);
+                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterCapCounter", intPrefsVal_2);
                                                 PowerManagerScript.timeIntervalOfCapCopterpower = 20f + 20f * intPrefsVal_2++;
                                                 EncryptedPlayerPrefs.Prefs.SetInt("CurrentValueOfCapCopterUpgrade", intPrefsVal_1 * 2);
                                                 EncryptedPlayerPrefs.Prefs.Save();
@@ -2837,7 +2837,7 @@ public class PauseTime_GUI : MonoBehaviour
                                                 TotalCoinAvailableAtMEScreen.text = "" + intPrefsVal;
                                                 buyValueTextOfMagnet.text = "" + (intPrefsVal_1 * 2);
                                                 EncryptedPlayerPrefs.Prefs.SetInt("TotalCoins", intPrefsVal);
-                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterMagnet", intPrefsVal_2++);
+                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterMagnet", intPrefsVal_2);
                                                 PowerManagerScript.timeIntervalOfMegnetpower = 20f + 20f * intPrefsVal_2++;
                                                 EncryptedPlayerPrefs.Prefs.SetInt("CurrentValueOfMagnetUpgrade", intPrefsVal_1 * 2);
                                                 EncryptedPlayerPrefs.Prefs.Save();
@@ -2873,7 +2873,7 @@ public class PauseTime_GUI : MonoBehaviour
                                                 TotalCoinAvailableAtMEScreen.text = "" + intPrefsVal;
                                                 buyValueTextOfSuperShoes.text = "" + (intPrefsVal_1 * 2);
                                                 EncryptedPlayerPrefs.Prefs.SetInt("TotalCoins", intPrefsVal);
-                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterSuperShoes", intPrefsVal_2++);
+                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterSuperShoes", intPrefsVal_2);
                                                 PowerManagerScript.timeIntervalOfSuperShosepower = 20f + 20f * intPrefsVal_2++;
                                                 EncryptedPlayerPrefs.Prefs.SetInt("CurrentValueOfSuperShoesUpgrade", intPrefsVal_1 * 2);
                                                 EncryptedPlayerPrefs.Prefs.Save();
@@ -2909,7 +2909,7 @@ public class PauseTime_GUI : MonoBehaviour
                                                 TotalCoinAvailableAtMEScreen.text = "" + intPrefsVal;
                                                 buyValueTextOfSurfBoard.text = "" + (intPrefsVal_1 * 2);
                                                 EncryptedPlayerPrefs.Prefs.SetInt("TotalCoins", intPrefsVal);
-                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterSurfBoard", intPrefsVal_2++);
+                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterSurfBoard", intPrefsVal_2);
                                                 PowerManagerScript.timeIntervalOfSurfpower = 20f + 20f * intPrefsVal_2++;
                                                 EncryptedPlayerPrefs.Prefs.SetInt("CurrentValueOfSurfBoardUpgrade", intPrefsVal_1 * 2);
                                                 EncryptedPlayerPrefs.Prefs.Save();
@@ -2944,7 +2944,7 @@ public class PauseTime_GUI : MonoBehaviour
                                                 TotalCoinAvailableAtMEScreen.text = "" + intPrefsVal;
                                                 buyValueTextOfDoubleRun.text = "" + (intPrefsVal_1 * 2);
                                                 EncryptedPlayerPrefs.Prefs.SetInt("TotalCoins", intPrefsVal);
-                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterDoubleRun", intPrefsVal_2++);
+                                                EncryptedPlayerPrefs.Prefs.SetInt("UpgradeCounterDoubleRun", intPrefsVal_2);
                                                 PowerManagerScript.timeIntervalOf2xMultiplierpower = 20f + 20f * intPrefsVal_2++;
                                                 EncryptedPlayerPrefs.Prefs.SetInt("CurrentValueOfDoubleRunUpgrade", intPrefsVal_1 * 2);
                                                 EncryptedPlayerPrefs.Prefs.Save();
@@ -3405,6 +3405,14 @@ public class PauseTime_GUI : MonoBehaviour
     void EnableGUIafterSomeTime()
     {
         isGuiEnable = true;
+    }
+
+    /// <summary>
+    /// Invoked by name 2 s after the FaceBookLogOut_Button tap; hides the logout button.
+    /// </summary>
+    void checkForFbLoogOut()
+    {
+        logoutButton.SetActive(false);
     }
     #endregion
     //##############################################################

@@ -1,0 +1,95 @@
+// Stands in for the Unity engine: cameras, rays and the box contacts. Nothing is solved or pushed:
+// colliders are boxes around their transform, the frame loop reports when two start to overlap,
+// and a ray from the screen hits the object the host's pointer is over.
+namespace UnityEngine
+{
+    public class Camera : Behaviour
+    {
+        public float fieldOfView = 60f;
+
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            return new Ray { screenPoint = position };
+        }
+    }
+
+    public struct Ray
+    {
+        internal Vector3 screenPoint;
+    }
+
+    public struct RaycastHit
+    {
+        public Collider collider;
+    }
+
+    public static class Physics
+    {
+        public static bool Raycast(Ray ray, out RaycastHit hit)
+        {
+            hit = new RaycastHit();
+            GameObject under = Input.pointerOver;
+            if (under == null || !under.activeInHierarchy)
+            {
+                return false;
+            }
+            hit.collider = under.GetComponent<Collider>();
+            return hit.collider != null && hit.collider.enabled;
+        }
+    }
+
+    public class Collider : Component
+    {
+        public bool enabled = true;
+        public bool isTrigger;
+        public Vector3 size = Vector3.one;
+
+        internal bool Overlaps(Collider other)
+        {
+            Vector3 a = transform.position, b = other.transform.position;
+            return Mathf.Abs(a.x - b.x) * 2 < size.x + other.size.x
+                && Mathf.Abs(a.y - b.y) * 2 < size.y + other.size.y
+                && Mathf.Abs(a.z - b.z) * 2 < size.z + other.size.z;
+        }
+    }
+
+    public class Collision
+    {
+        public Collider collider;
+
+        public GameObject gameObject
+        {
+            get { return collider.gameObject; }
+        }
+    }
+
+    public class Rigidbody : Component
+    {
+        public bool isKinematic;
+    }
+
+    /// <summary>
+    /// Moves its transform and keeps it on the ground plane (y = groundHeight).
+    /// </summary>
+    public class CharacterController : Collider
+    {
+        public static float groundHeight = 0f;
+        public Vector3 center;
+        public float height = 2f;
+        public bool isGrounded;
+        public Vector3 velocity;
+
+        public void Move(Vector3 motion)
+        {
+            Vector3 start = transform.position;
+            Vector3 end = start + motion;
+            isGrounded = end.y <= groundHeight;
+            if (isGrounded)
+            {
+                end.y = groundHeight;
+            }
+            transform.position = end;
+            velocity = Time.deltaTime > 0 ? (end - start) / Time.deltaTime : Vector3.zero;
+        }
+    }
+}
