@@ -42,11 +42,20 @@ namespace UnityEngine
         public static int height { get { return 720; } }
     }
 
+    /// <summary>
+    /// Scaled by timeScale; kept as a double, as the engine does, so a pause's tiny steps still add
+    /// up.
+    /// </summary>
     public static class Time
     {
         public static float deltaTime;
-        public static float time;
+        public static double timeAsDouble;
         public static float timeScale = 1f;
+
+        public static float time
+        {
+            get { return (float)timeAsDouble; }
+        }
     }
 
     public static class Debug

@@ -65,7 +65,7 @@ namespace UnityEngine
             lines.Clear();
             frameCount = 0;
             quitRequested = false;
-            Time.time = 0;
+            Time.timeAsDouble = 0;
             Time.deltaTime = 0;
             Time.timeScale = 1;
             Input.pressedThisFrame = Input.releasedThisFrame = false;
@@ -122,7 +122,7 @@ namespace UnityEngine
         {
             frameCount++;
             Time.deltaTime = FrameTime * Time.timeScale;
-            Time.time += Time.deltaTime;
+            Time.timeAsDouble += Time.deltaTime;
             RunStarts();
             Broadcast("FixedUpdate");
             Contacts();

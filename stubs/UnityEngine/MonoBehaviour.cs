@@ -19,14 +19,14 @@ namespace UnityEngine
     public class Coroutine : YieldInstruction
     {
         internal IEnumerator routine;
-        internal float resumeAt;
+        internal double resumeAt;
         internal int steppedFrame;
     }
 
     internal class PendingInvoke
     {
         public string methodName;
-        public float dueAt;
+        public double dueAt;
         public float repeatRate;
     }
 
@@ -42,12 +42,12 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time)
         {
-            invokes.Add(new PendingInvoke { methodName = methodName, dueAt = Time.time + time, repeatRate = -1 });
+            invokes.Add(new PendingInvoke { methodName = methodName, dueAt = Time.timeAsDouble + time, repeatRate = -1 });
         }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
-            invokes.Add(new PendingInvoke { methodName = methodName, dueAt = Time.time + time, repeatRate = repeatRate });
+            invokes.Add(new PendingInvoke { methodName = methodName, dueAt = Time.timeAsDouble + time, repeatRate = repeatRate });
         }
 
         public void CancelInvoke()
@@ -90,7 +90,7 @@ namespace UnityEngine
                 return;
             }
             WaitForSeconds wait = coroutine.routine.Current as WaitForSeconds;
-            coroutine.resumeAt = wait == null ? Time.time : Time.time + wait.seconds;
+            coroutine.resumeAt = wait == null ? Time.timeAsDouble : Time.timeAsDouble + wait.seconds;
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace UnityEngine
         {
             foreach (PendingInvoke pending in invokes.ToArray())
             {
-                if (pending.dueAt > Time.time || !invokes.Contains(pending))
+                if (pending.dueAt > Time.timeAsDouble || !invokes.Contains(pending))
                 {
                     continue;
                 }
@@ -120,7 +120,7 @@ namespace UnityEngine
             }
             foreach (Coroutine coroutine in coroutines.ToArray())
             {
-                if (coroutine.resumeAt <= Time.time && coroutines.Contains(coroutine) && coroutine.steppedFrame < frame)
+                if (coroutine.resumeAt <= Time.timeAsDouble && coroutines.Contains(coroutine) && coroutine.steppedFrame < frame)
                 {
                     Step(coroutine);
                 }

@@ -196,6 +196,19 @@ namespace UnityEngine
             return null;
         }
 
+        public T[] GetComponents<T>() where T : class
+        {
+            List<T> found = new List<T>();
+            foreach (Component component in components)
+            {
+                if (component is T)
+                {
+                    found.Add(component as T);
+                }
+            }
+            return found.ToArray();
+        }
+
         public Component GetComponent(string type)
         {
             foreach (Component component in components)
