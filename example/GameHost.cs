@@ -14,6 +14,8 @@ public class GameHost
     int lastScreen = -1;
     readonly Dictionary<TextMesh, string> lastTexts = new Dictionary<TextMesh, string>();
     readonly Dictionary<GameObject, bool> lastActive = new Dictionary<GameObject, bool>();
+    readonly Dictionary<GameObject, float> lastSegmentZ = new Dictionary<GameObject, float>();
+    string lastRunner;
 
     public GameHost(bool withLoaderObjects = true)
     {
@@ -159,6 +161,24 @@ public class GameHost
         {
             AddNames(changes, "shown", shown);
             AddNames(changes, "hidden", hidden);
+        }
+        // The runner's lane and its per-lane jump and slide counters (left, middle, right).
+        string runner = string.Format("runner: x {0:F2}, jumps {1}/{2}/{3}, slides {4}/{5}/{6}", Find("Player").transform.position.x,
+            PlayerMove_V_2.jump_LeftLane_Counter, PlayerMove_V_2.jump_MiddleLane_Counter, PlayerMove_V_2.jump_RightLane_Counter,
+            PlayerMove_V_2.sweep_LeftLane_Counter, PlayerMove_V_2.sweep_MiddleLane_Counter, PlayerMove_V_2.sweep_RightLane_Counter);
+        if (runner != lastRunner)
+        {
+            lastRunner = runner;
+            changes.Add(runner);
+        }
+        foreach (GameObject segment in RandamMapGenerator.Instance.myList)
+        {
+            float z;
+            if (lastSegmentZ.TryGetValue(segment, out z) && z != segment.transform.position.z)
+            {
+                changes.Add(segment.name + " moved to z " + segment.transform.position.z);
+            }
+            lastSegmentZ[segment] = segment.transform.position.z;
         }
         // A line told many times in a row is shown once with its count.
         string previous = null;

@@ -486,6 +486,7 @@ public class PowerManagerScript : MonoBehaviour {
 		MegnetObject.transform.parent = MegnetPositionLists[rendomValueForMegnetPosition].transform;
 		MegnetObject.transform.localPosition = Vector3.zero;
 		PlayerMove_V_2.Megnet_Collected_Counter = PlayerMove_V_2.Megnet_Collected_Counter + 1;
+		PlayerMove_V_2.isMegnetPowerOn = true;
 
         //POWER ON INDICATION
 		MegnetPowerIndicatorObjs.SetActive(true);
@@ -1046,6 +1047,7 @@ public class PowerManagerScript : MonoBehaviour {
 		MegnetInHandOfPlayer.SetActive(true);
 		
 		PlayerMove_V_2.Megnet_Collected_Counter = PlayerMove_V_2.Megnet_Collected_Counter + 1;
+		PlayerMove_V_2.isMegnetPowerOn = true;
 
 		
 		//POWER ON INDICATION
