@@ -195,7 +195,7 @@ public class JobTests : GameTest
         Launch();
         StartRun();
         Crash();
-        Assert.True(Object("HighScoreScene") != null);
+        Assert.NotNull(Object("HighScoreScene"));
         Assert.Equal("" + Pref("Run_highScore"), Text("HighScoreTextAtHiScoreScreen"));
         Assert.False(PauseTime_GUI.isGuiEnable);
         Do("tap HighScoreScene");
@@ -451,11 +451,13 @@ public class JobTests : GameTest
         Assert.Contains("log: I am OFF", Do("wait 0.1"));
 
         Launch();
+        Do("key Escape", "wait 0.3");
+        Assert.Equal(135.7893f, Object("ExitMessage").transform.localScale.x, 3);
+        Do("key Escape");
         StartRun();
         Do("swipe left", "wait 1");
         Assert.Equal(Runner.position.x, Object("PlayerShadow").transform.position.x);
         Assert.InRange(Object("PlayerShadow").transform.position.z - Runner.position.z, -0.01f, 0.1f);
-        Do("key Escape");
     }
 
     [Fact]

@@ -145,7 +145,7 @@ public class RuleTests : GameTest
         SetPref("BonusCoinBunch", 1450);
         SetPref("DistanceFector", 10);
         Launch();
-        Assert.True(Object("SpecialKey_5") != null);
+        Assert.NotNull(Object("SpecialKey_5"));
         StartRun();
         game.Wait(2);
         Assert.Equal(1, SpecialObjectManager.SelectedListNumber);
