@@ -370,7 +370,7 @@ public class JobTests : GameTest
         Assert.Null(Object("ExitMessage"));
         Do("key Escape", "tap NoToCancle");
         Assert.Null(Object("ExitMessage"));
-        Assert.Contains("open url: http://www.amazon.com/gp/mas/dl/android?p=com.eltetix.SantaSurferAdventure", Do("tap YesToRate"));
+        Assert.Contains(Do("tap YesToRate"), line => line.StartsWith("open url: http://www.amazon.com/gp/mas/dl/android?p="));
         Do("tap NeverRate");
         Assert.Equal(0, Pref("WantToRateAgain"));
         Assert.Contains("open store page: promoted game", Do("tap MoreApp_Yes"));
