@@ -16,8 +16,6 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 	public StarEffectPool StarEffect;
 
 	private Transform MyTransform;
-	private Vector3 differenceDelta;
-	private float minDistanceofCollision = 0.5f;
 	// The magnet pulls coins within this z distance, at this speed in units per second.
 	private float megnetRange = 4f;
 	private float megnetSpeed = 15f;
@@ -30,7 +28,6 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 	void Start ()
 	{
 		MyTransform = transform;
-		differenceDelta = Vector3.zero;
 		PowerManagerScript pm = PowerManagerScript.instance;
 		powerNo = 0;
 		if (pm != null)
@@ -55,7 +52,7 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 			MyTransform.position = Vector3.MoveTowards(MyTransform.position, PlayerPosition.position, megnetSpeed * Time.deltaTime);
 		}
 
-		if (!distanceCheckOfCollision(MyTransform.position, PlayerPosition.position))
+		if (!isReached())
 		{
 			return;
 		}
@@ -96,24 +93,10 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 		}
 	}
 
-	bool distanceCheckOfCollision(Vector3 PropTransform, Vector3 PlayerTransform)
+	// Within 0.5 on each axis, inclusive, as ObjectBehaviour checks.
+	bool isReached()
 	{
-		differenceDelta.x = Mathf.Abs(PropTransform.x - PlayerTransform.x);
-		if (differenceDelta.x > minDistanceofCollision)
-		{
-			return false;
-		}
-		differenceDelta.y = Mathf.Abs(PropTransform.y - PlayerTransform.y);
-		if (differenceDelta.y > minDistanceofCollision)
-		{
-			return false;
-		}
-		differenceDelta.z = Mathf.Abs(PropTransform.z - PlayerTransform.z);
-		if (differenceDelta.z > minDistanceofCollision)
-		{
-			return false;
-		}
-
-		return true;
+		Vector3 delta = PlayerPosition.position - MyTransform.position;
+		return Mathf.Abs(delta.x) <= 0.5f && Mathf.Abs(delta.y) <= 0.5f && Mathf.Abs(delta.z) <= 0.5f;
 	}
 }

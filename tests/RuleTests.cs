@@ -67,34 +67,30 @@ public class RuleTests : GameTest
         SetPref("Coin_highScore", 300);
         Launch();
         Assert.Equal("Beat Coin Highscore:300", Text("Mission_3_Text"));
-        StartRun();
-        CoinBehaviour_FakeCollider.coinCounter = 300;
-        Crash();
-        Assert.Equal(0, Pref("Mission_3_Completion"));
+        Assert.Equal(0, MissionThreeAfterARunWith(300));
         Do("tap HighScoreScene", "tap GoHomeButton", "wait 1");
-        StartRun();
-        CoinBehaviour_FakeCollider.coinCounter = 301;
-        Crash();
-        Assert.Equal(1, Pref("Mission_3_Completion"));
+        Assert.Equal(1, MissionThreeAfterARunWith(301));
 
         // Set 9 is in the group of 4: coins in one run may equal the target.
         SetPref("CurrentScoreMultiplier", 9);
         SetPref("Mission_3_Completion", 0);
         Launch();
-        StartRun();
-        CoinBehaviour_FakeCollider.coinCounter = 500;
-        Crash();
-        Assert.Equal(1, Pref("Mission_3_Completion"));
+        Assert.Equal(1, MissionThreeAfterARunWith(500));
 
         // Above 30 no mission is checked.
         SetPref("CurrentScoreMultiplier", 31);
         SetPref("Mission_3_Completion", 0);
         Launch();
         Assert.Equal("all Missions \n Complited!", Text("Mission_NextReward_Text"));
+        Assert.Equal(0, MissionThreeAfterARunWith(5000));
+    }
+
+    int MissionThreeAfterARunWith(int coins)
+    {
         StartRun();
-        CoinBehaviour_FakeCollider.coinCounter = 5000;
+        CoinBehaviour_FakeCollider.coinCounter = coins;
         Crash();
-        Assert.Equal(0, Pref("Mission_3_Completion"));
+        return Pref("Mission_3_Completion");
     }
 
     [Fact]

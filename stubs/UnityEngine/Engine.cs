@@ -128,26 +128,15 @@ namespace UnityEngine
             Contacts();
             MouseEvents();
             Broadcast("Update");
-            foreach (Behaviour behaviour in ActiveBehaviours())
-            {
-                MonoBehaviour script = behaviour as MonoBehaviour;
-                if (script != null)
-                {
-                    script.RunTimers(frameCount);
-                }
-            }
             // Invokes keep running on objects that are inactive, as in the engine.
             foreach (GameObject gameObject in objects.ToArray())
             {
-                if (!gameObject.activeInHierarchy)
+                foreach (Behaviour behaviour in gameObject.Behaviours())
                 {
-                    foreach (Behaviour behaviour in gameObject.Behaviours())
+                    MonoBehaviour script = behaviour as MonoBehaviour;
+                    if (script != null)
                     {
-                        MonoBehaviour script = behaviour as MonoBehaviour;
-                        if (script != null && script.invokes.Count > 0)
-                        {
-                            script.RunTimers(frameCount);
-                        }
+                        script.RunTimers(frameCount);
                     }
                 }
             }

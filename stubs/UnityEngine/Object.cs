@@ -26,13 +26,6 @@ namespace UnityEngine
             if (component != null)
             {
                 component.gameObject.RemoveComponent(component);
-                return;
-            }
-            GameObject gameObject = obj as GameObject;
-            if (gameObject != null)
-            {
-                gameObject.SetActive(false);
-                Engine.objects.Remove(gameObject);
             }
         }
 
@@ -84,11 +77,6 @@ namespace UnityEngine
             components.Add(transform);
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public bool activeSelf
         {
             get { return isActiveSelf; }
@@ -102,7 +90,6 @@ namespace UnityEngine
         public bool active
         {
             get { return activeInHierarchy; }
-            set { SetActive(value); }
         }
 
         public void SetActive(bool value)
@@ -148,7 +135,7 @@ namespace UnityEngine
             }
             foreach (Behaviour behaviour in Behaviours())
             {
-                if (behaviour.enabled && gameObject.activeInHierarchy)
+                if (behaviour.enabled && activeInHierarchy)
                 {
                     Engine.Send(behaviour, "OnEnable");
                 }
