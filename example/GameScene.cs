@@ -230,10 +230,6 @@ public static class GameScene
         powers.CapCopterChieldFan = Make("CapCopterChieldFan", runner.transform, Spawn);
         powers.CapCopterChieldFan.AddComponent<Renderer>();
         powers.CapCopterChieldFan.AddComponent<RotateCapFen>();
-        for (int i = 0; i < 3; i++)
-        {
-            powers.UpperCillingColliderList.Add(Make("UpperCilling_" + i, null, new Vector3(0, 3, -SegmentLength * i)).AddComponent<Rigidbody>());
-        }
 
         // The track: segments along -z, each with coins in the lanes and a trigger near its far
         // end; the pickups' position slots sit on the segments too.
@@ -259,6 +255,11 @@ public static class GameScene
             Collider triggerCollider = trigger.AddComponent<Collider>();
             triggerCollider.isTrigger = true;
             triggerCollider.size = new Vector3(4, 4, 1);
+            // The ceiling over the segment stops a flight at y 2: above the car, within the trigger.
+            // It reaches 10 back over the segment before, which moves away at its trigger.
+            GameObject ceiling = Make("UpperCilling_" + id, segment.transform, start + new Vector3(0, 3, 5 - SegmentLength / 2));
+            ceiling.AddComponent<Collider>().size = new Vector3(4, 1, SegmentLength + 10);
+            powers.UpperCillingColliderList.Add(ceiling.AddComponent<Rigidbody>());
             CallingMapGenerationFunctionRandom calling = trigger.AddComponent<CallingMapGenerationFunctionRandom>();
             calling.myMapID = id;
             calling.PlayeFootAudioSource = footAudio;

@@ -24,6 +24,9 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 	// A pulled coin goes back to its own place when caught, so the refill shows it there again.
 	private bool isPulled;
 	private Vector3 startLocalPosition;
+	// Whether the runner was within reach last frame: an object acts once as the runner comes
+	// into reach, as a trigger's enter does, not again while the runner stays.
+	private bool wasReached;
 
 	void Start ()
 	{
@@ -39,6 +42,11 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 		}
 	}
 
+	void OnEnable ()
+	{
+		wasReached = false;
+	}
+
 	void Update ()
 	{
 		if (powerNo == 0 && PlayerMove_V_2.isMegnetPowerOn
@@ -52,7 +60,9 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 			MyTransform.position = Vector3.MoveTowards(MyTransform.position, PlayerPosition.position, megnetSpeed * Time.deltaTime);
 		}
 
-		if (!isReached())
+		bool reachedBefore = wasReached;
+		wasReached = isReached();
+		if (!wasReached || reachedBefore)
 		{
 			return;
 		}

@@ -11,6 +11,14 @@ public class RandamMapGenerator : MapGenerator {
 
 	// Segment positions as the game loaded, in myList order.
 	private List<Vector3> loadPositions = new List<Vector3>();
+	// The runner and its spawn, where it stood as the game loaded.
+	private Transform runner;
+	private Vector3 runnerSpawn;
+
+	// The expiries of PowerManagerScript's timed powers and of their scenario copies.
+	private static readonly string[] powerExpiries = { "waitForMegnetPowerOff", "waitForSuperShosePowerOff",
+		"waitForSurfPowerOff", "waitForCapCopterPowerOff", "waitForMultiplierPowerOff", "waitForMegnetPowerOffCOPY",
+		"waitForSurfPowerOffCOPY", "waitForMultiplierPowerOffCOPY" };
 
 	void Awake ()
 	{
@@ -20,6 +28,8 @@ public class RandamMapGenerator : MapGenerator {
 		{
 			loadPositions.Add(myList[i].transform.position);
 		}
+		runner = FindObjectsOfType<PlayerMove_V_2>()[0].transform;
+		runnerSpawn = runner.position;
 	}
 
 	/// <summary>
@@ -33,11 +43,24 @@ public class RandamMapGenerator : MapGenerator {
 	}
 
 	/// <summary>
-	/// Back to the main screen with a fresh track: segments at their load positions, every coin
-	/// shown, coin count 0, then Start sent again to every active object.
+	/// Back to the main screen with a fresh track: running powers ended, the runner at its spawn,
+	/// segments at their load positions, every coin shown, coin count 0, then Start sent again to
+	/// every active object.
 	/// </summary>
 	public void ResetWholeGame()
 	{
+		// PowerManagerScript.Start only cancels the pending expiries, so each power still running
+		// ends here as its own expiry ends it.
+		PowerManagerScript powers = PowerManagerScript.instance;
+		foreach (string expiry in powerExpiries)
+		{
+			if (powers.IsInvoking(expiry))
+			{
+				powers.gameObject.SendMessage(expiry, SendMessageOptions.DontRequireReceiver);
+			}
+		}
+		runner.position = runnerSpawn;
+
 		for (int i = 0; i < myList.Count; i++)
 		{
 			myList[i].transform.position = loadPositions[i];

@@ -119,7 +119,11 @@ public class JobTests : GameTest
         PowerManagerScript powers = PowerManagerScript.instance;
         PlaceAhead(powers.SuperShoseObject, 1);
         PlaceAhead(powers.ScoreMultiplierObject, 2);
-        PlaceAhead(powers.CoinBagObject, 3);
+        // Every slot of the bag is ahead, so a pickup moves it on within reach: it still counts once.
+        foreach (GameObject slot in powers.CoinBagPositionLists)
+        {
+            PlaceAhead(slot, 3);
+        }
         PlaceAhead(powers.CapCopterObject, 4);
         game.Wait(1);
         Assert.Equal(7f, PlayerMove_V_2.jumpSpeed);
@@ -132,7 +136,12 @@ public class JobTests : GameTest
         float bar = powers.D2xIndicatorScale.localScale.x;
         game.Wait(1);
         Assert.True(powers.D2xIndicatorScale.localScale.x < bar);
+        // The flight stays under the ceiling: through the segment's trigger and over the car.
+        Assert.Equal(2f, Runner.position.y, 3);
         game.Wait(19);
+        Assert.InRange(Runner.position.y, 1.9f, 2f);
+        Assert.Equal(-500f, RandamMapGenerator.Instance.myList[0].transform.position.z);
+        Assert.False(PlayerMove_V_2.isDead);
         Assert.Equal(5.05f, PlayerMove_V_2.jumpSpeed);
         Assert.Equal(1, PlayerMove_V_2.ScoreMultiplierVariable2x);
         Assert.False(PlayerMove_V_2.isFlyPowerOn);

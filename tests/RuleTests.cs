@@ -178,14 +178,17 @@ public class RuleTests : GameTest
     }
 
     [Fact]
-    public void GoingHomeFromAPausePutsTheTrackAndRunBack()
+    public void GoingHomeFromAPauseEndsThePowersAndPutsTheTrackAndRunnerBack()
     {
         Launch();
         StartRun();
         Do("swipe left", "wait 4");
         Runner.position = new Vector3(0.89f, 0, -93);
+        PowerManagerScript powers = PowerManagerScript.instance;
+        PlaceAhead(powers.CapCopterObject, 0);
         game.Wait(1);
         Assert.Equal(-500f, RandamMapGenerator.Instance.myList[0].transform.position.z);
+        Assert.True(PlayerMove_V_2.isFlyPowerOn);
         Do("tap PauseButton", "tap GoHomeButton");
         Assert.Equal(0, PauseTime_GUI.CurrentScreenNumber);
         Assert.Equal(0f, RandamMapGenerator.Instance.myList[0].transform.position.z);
@@ -194,8 +197,15 @@ public class RuleTests : GameTest
         Assert.True(RandamMapGenerator.Instance.Coin_List_map1[0].activeSelf);
         Assert.Equal(1, Pref("SpecialPowerListNumber"));
         Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(17f, PlayerMove_V_2.gravity);
+        Assert.True(powers.CapCopterObject.activeSelf);
+        Assert.False(powers.CapPowerIndicatorObjs.activeSelf);
+        Assert.Equal(GameScene.Spawn, Runner.position);
+        SpecialObjectManager special = Object("SpecialObjectManager").GetComponent<SpecialObjectManager>();
+        Assert.Equal(GameScene.Spawn.z - 500, special.SpecialObjectList_1[0].transform.position.z);
         Do("wait 1");
         StartRun();
-        Assert.InRange(Runner.position.z, -5f, 0f);
+        game.Wait(1);
+        Assert.Equal(0f, Runner.position.y);
     }
 }

@@ -60,6 +60,11 @@ namespace UnityEngine
             invokes.RemoveAll(pending => pending.methodName == methodName);
         }
 
+        public bool IsInvoking(string methodName)
+        {
+            return invokes.Exists(pending => pending.methodName == methodName);
+        }
+
         /// <summary>
         /// Runs the routine at once up to its first yield, as the engine does.
         /// </summary>

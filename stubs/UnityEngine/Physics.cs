@@ -1,6 +1,9 @@
-// Stands in for the Unity engine: cameras, rays and the box contacts. Nothing is solved or pushed:
-// colliders are boxes around their transform, the frame loop reports when two start to overlap,
-// and a ray from the screen hits the object the host's pointer is over.
+// Stands in for the Unity engine: cameras, rays and the box contacts. Nothing is pushed: colliders
+// are boxes around their transform, the frame loop reports when two start to overlap, a character
+// controller stops only on the ground and under solid boxes, and a ray from the screen hits the
+// object the host's pointer is over.
+using System;
+
 namespace UnityEngine
 {
     public class Camera : Behaviour
@@ -69,7 +72,8 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Moves its transform and keeps it on the ground plane (y = groundHeight).
+    /// Moves its transform and keeps it on the ground plane (y = groundHeight) and under the solid
+    /// boxes above it.
     /// </summary>
     public class CharacterController : Collider
     {
@@ -83,6 +87,10 @@ namespace UnityEngine
         {
             Vector3 start = transform.position;
             Vector3 end = start + motion;
+            if (motion.y > 0)
+            {
+                end.y = Math.Min(end.y, CeilingAbove(start, end) - size.y / 2);
+            }
             isGrounded = end.y <= groundHeight;
             if (isGrounded)
             {
@@ -90,6 +98,31 @@ namespace UnityEngine
             }
             transform.position = end;
             velocity = Time.deltaTime > 0 ? (end - start) / Time.deltaTime : Vector3.zero;
+        }
+
+        /// <summary>
+        /// The lowest underside of the solid boxes that stand above this one at its new x and z.
+        /// </summary>
+        float CeilingAbove(Vector3 start, Vector3 end)
+        {
+            float ceiling = float.MaxValue;
+            foreach (GameObject other in Engine.objects)
+            {
+                Collider solid = other.GetComponent<Collider>();
+                if (solid == null || solid.isTrigger || !solid.enabled || !other.activeInHierarchy)
+                {
+                    continue;
+                }
+                Vector3 at = other.transform.position;
+                float underside = at.y - solid.size.y / 2;
+                if (underside >= start.y + size.y / 2 - 0.001f
+                    && Mathf.Abs(at.x - end.x) * 2 < size.x + solid.size.x
+                    && Mathf.Abs(at.z - end.z) * 2 < size.z + solid.size.z)
+                {
+                    ceiling = Math.Min(ceiling, underside);
+                }
+            }
+            return ceiling;
         }
     }
 }
