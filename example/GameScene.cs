@@ -330,7 +330,13 @@ public static class GameScene
                     key._specialObjectsManagerScriptObject = special;
                 }
                 objects.Add(item);
-                GameObject icon = Make("PauseIcon_" + set + "_" + (i + 1));
+                // The key's icon is one object that every set's pause list shares.
+                if (i == 3 && set > 1)
+                {
+                    icons.Add(special.SpecialObjectList_AtPauseScreen_1[3]);
+                    continue;
+                }
+                GameObject icon = Make(i < 3 ? "PauseIcon_" + set + "_" + (i + 1) : "PauseIcon_Key");
                 icon.AddComponent<Renderer>();
                 icons.Add(icon);
             }
@@ -343,8 +349,11 @@ public static class GameScene
         Make("Train", null, new Vector3(-5, 0, -60)).AddComponent<TrainMoveOnBecameVisible>();
         FingerMoveAtFirstScene finger = Make("HelpFinger").AddComponent<FingerMoveAtFirstScene>();
         finger.UpDownLeftRight = new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 0.5f), new Keyframe(2, 0));
+        finger.UpDownLeftRight.postWrapMode = WrapMode.Loop;
         finger.directionCount = 1;
-        Make("HelpHand").AddComponent<HelpHand>()._curve = new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 1));
+        HelpHand hand = Make("HelpHand").AddComponent<HelpHand>();
+        hand._curve = new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 1));
+        hand._curve.postWrapMode = WrapMode.Loop;
         Make("VisibleObject").AddComponent<VisibleONOFF>();
         gui.ExitMessage = Make("ExitMessage", null, Vector3.zero, false);
         gui.ExitMessage.AddComponent<MessageBoxPingPongScale>();

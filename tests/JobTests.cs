@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -163,6 +164,8 @@ public class JobTests : GameTest
         Launch();
         SpecialObjectManager special = Object("SpecialObjectManager").GetComponent<SpecialObjectManager>();
         Assert.True(special.SpecialObjectList_1[0].activeSelf);
+        // The pause screen shows the selected set's three icons and the key's.
+        Assert.Equal(4, Engine.Objects.Count(icon => icon.name.StartsWith("PauseIcon") && icon.activeInHierarchy));
         StartRun();
         game.Wait(1.5f);
         Assert.Equal(1, SpecialObjectManager.SpecialObjectsCounter);
@@ -440,9 +443,12 @@ public class JobTests : GameTest
         Vector3 place = tapText.localPosition;
         game.Wait(3.6f);
         Assert.Equal(z + 3 * 3.6f, train.position.z, 1);
+        float finger = Object("HelpFinger").transform.position.x, hand = Object("HelpHand").transform.position.x;
         Assert.NotEqual(wind, Object("WindFarm").transform.localEulerAngles.z);
         Assert.NotNull(tapText.GetComponent<iTween>());
         game.Wait(0.6f);
+        Assert.NotEqual(finger, Object("HelpFinger").transform.position.x);
+        Assert.NotEqual(hand, Object("HelpHand").transform.position.x);
         Assert.Null(tapText.GetComponent<iTween>());
         Assert.Equal(place.x, tapText.localPosition.x);
         Object("Train").SetActive(false);
@@ -467,6 +473,11 @@ public class JobTests : GameTest
         Do("swipe left", "wait 1");
         Assert.Equal(Runner.position.x, Object("PlayerShadow").transform.position.x);
         Assert.InRange(Object("PlayerShadow").transform.position.z - Runner.position.z, -0.01f, 0.1f);
+        // The pause star turns in a pause however long the game has run.
+        Do("wait 5", "tap PauseButton");
+        float star = Object("PauseStar").transform.localEulerAngles.z;
+        game.Wait(0.5f);
+        Assert.NotEqual(star, Object("PauseStar").transform.localEulerAngles.z);
     }
 
     [Fact]

@@ -116,6 +116,8 @@ namespace UnityEngine
     public class AnimationCurve
     {
         readonly Keyframe[] keys;
+        // After the last key the curve holds its value, or with Loop starts over from the first.
+        public WrapMode postWrapMode;
 
         public AnimationCurve(params Keyframe[] keys)
         {
@@ -127,6 +129,11 @@ namespace UnityEngine
             if (keys.Length == 0)
             {
                 return 0;
+            }
+            float first = keys[0].time, length = keys[keys.Length - 1].time - first;
+            if (postWrapMode == WrapMode.Loop && time > first + length && length > 0)
+            {
+                time = first + (time - first) % length;
             }
             if (time <= keys[0].time)
             {

@@ -103,7 +103,7 @@ namespace UnityEngine
 
         public void Rotate(Vector3 eulers)
         {
-            localAngles += eulers;
+            localAngles = Normalized(localAngles + eulers);
         }
 
         public Vector3 TransformDirection(Vector3 direction)
