@@ -50,9 +50,14 @@ namespace UnityEngine
         internal bool Overlaps(Collider other)
         {
             Vector3 a = transform.position, b = other.transform.position;
-            return Mathf.Abs(a.x - b.x) * 2 < size.x + other.size.x
-                && Mathf.Abs(a.y - b.y) * 2 < size.y + other.size.y
-                && Mathf.Abs(a.z - b.z) * 2 < size.z + other.size.z;
+            return Overlap(a.x, b.x, size.x, other.size.x) && Overlap(a.y, b.y, size.y, other.size.y)
+                && Overlap(a.z, b.z, size.z, other.size.z);
+        }
+
+        // Two boxes overlap on an axis when their centres are closer than half their summed sizes.
+        internal static bool Overlap(float a, float b, float sizeA, float sizeB)
+        {
+            return Mathf.Abs(a - b) * 2 < sizeA + sizeB;
         }
     }
 
@@ -116,8 +121,7 @@ namespace UnityEngine
                 Vector3 at = other.transform.position;
                 float underside = at.y - solid.size.y / 2;
                 if (underside >= start.y + size.y / 2 - 0.001f
-                    && Mathf.Abs(at.x - end.x) * 2 < size.x + solid.size.x
-                    && Mathf.Abs(at.z - end.z) * 2 < size.z + solid.size.z)
+                    && Overlap(at.x, end.x, solid.size.x, size.x) && Overlap(at.z, end.z, solid.size.z, size.z))
                 {
                     ceiling = Math.Min(ceiling, underside);
                 }
