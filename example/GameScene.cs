@@ -351,7 +351,7 @@ public static class GameScene
         finger.UpDownLeftRight = new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 0.5f), new Keyframe(2, 0));
         finger.UpDownLeftRight.postWrapMode = WrapMode.Loop;
         finger.directionCount = 1;
-        HelpHand hand = Make("HelpHand").AddComponent<HelpHand>();
+        HelpHand hand = Make("HelpHand", null, new Vector3(2, 0, 0)).AddComponent<HelpHand>();
         hand._curve = new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 1));
         hand._curve.postWrapMode = WrapMode.Loop;
         Make("VisibleObject").AddComponent<VisibleONOFF>();

@@ -15,7 +15,7 @@ public class HelpHand : MonoBehaviour {
 	
 	void Update () {
 		tempPosition = transform.position;
-		tempPosition.x = _curve.Evaluate(Time.time);
+		tempPosition.x = startPosition.x + _curve.Evaluate(Time.time);
 		transform.position = tempPosition;
 	}
 	

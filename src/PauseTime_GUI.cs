@@ -293,6 +293,8 @@ public class PauseTime_GUI : MonoBehaviour
     #region UnInitialized Variables
     public int sceCounter = 2;
     private bool isPausedCounterStart = false;
+    // Set once the mission step is added to this run's multiplier; Start clears it for the next run.
+    private bool isMissionEffectApplied = false;
     private float CustomSecs = 4;
 
     public GameObject MoreButtonCam;
@@ -723,6 +725,7 @@ public class PauseTime_GUI : MonoBehaviour
         {
             ScoreMultiplierTextAtPlayArea.text = "" + intPrefsVal + "x";
             PlayerMove_V_2.ScoreMultiplierVariable2x = intPrefsVal;
+            isMissionEffectApplied = false;
 
 
             // Above 30, no missions are assigned and the completion text is shown instead.
@@ -3346,7 +3349,7 @@ public class PauseTime_GUI : MonoBehaviour
 
     /// <summary>
     /// When all three flags read 1, the live multiplier goes up by one and the play-area label is
-    /// updated. It runs on every pause, so each pause with all three set adds another step.
+    /// updated. It runs on every pause, but adds the step once a run.
     /// </summary>
     public void MissionComplitionEffectAtPauseTime()
     {
@@ -3360,8 +3363,9 @@ public class PauseTime_GUI : MonoBehaviour
                     {
                         if (EncryptedPlayerPrefs.Prefs.GetInt("Mission_3_Completion", out intPrefsVal))
                         {
-                            if (intPrefsVal == 1)
+                            if (intPrefsVal == 1 && !isMissionEffectApplied)
                             {
+                                isMissionEffectApplied = true;
                                 PlayerMove_V_2.ScoreMultiplierVariable2x++;
                                 ScoreMultiplierTextAtPlayArea.text = "" + PlayerMove_V_2.ScoreMultiplierVariable2x + "x";
                             }

@@ -89,6 +89,7 @@ public class PlayerMove_V_2 : MonoBehaviour
     public void StartGame()
     {
         ScoreCounterText.text = "0";
+        GetComponent<Animation>().Stop();
 
         // The first run records the spawn point, and later runs return the runner there.
         if (isFirstRun)
@@ -177,7 +178,6 @@ public class PlayerMove_V_2 : MonoBehaviour
         GetComponent<Animation>()[flyAnimation.name].speed = 0.7f;
         GetComponent<Animation>()[runBackAnimation.name].speed = 1.0f;
         GetComponent<Animation>()[DieAnimation.name].speed = 1.0f;
-        GetComponent<Animation>().Stop();
 
     }
     void Update()

@@ -651,6 +651,11 @@ public class PowerManagerScript : MonoBehaviour {
 
 
 		
+		// A surf still running gives back its +1 here, since its expiry is cancelled below.
+		if(IsInvoking("waitForSurfPowerOff"))
+		{
+			PlayerMove_V_2.speed = PlayerMove_V_2.speed - 1;
+		}
 		CancelInvoke("DisplayPowerOfSurf");
 		CancelInvoke("waitForSurfPowerOff");
 
@@ -806,8 +811,11 @@ public class PowerManagerScript : MonoBehaviour {
 		PlayerMove_V_2.isFlyPowerOn = false;
 		PlayerMove_V_2.gravity = 17f;
 
-		//megnet time return when we stop flying
-		PlayerMove_V_2.isMegnetPowerOn = false;
+		//megnet time return when we stop flying, unless a magnet picked up meanwhile still runs
+		if(!IsInvoking("waitForMegnetPowerOff") && !IsInvoking("waitForMegnetPowerOffCOPY"))
+		{
+			PlayerMove_V_2.isMegnetPowerOn = false;
+		}
 
 	}
 
@@ -1121,6 +1129,15 @@ public class PowerManagerScript : MonoBehaviour {
 
 
 
+		// Each surf still running gives back its +1 here, since its expiry is cancelled below.
+		if(IsInvoking("waitForSurfPowerOffCOPY"))
+		{
+			PlayerMove_V_2.speed = PlayerMove_V_2.speed - 1;
+		}
+		if(IsInvoking("waitForSurfPowerOff"))
+		{
+			PlayerMove_V_2.speed = PlayerMove_V_2.speed - 1;
+		}
 		CancelInvoke("DisplayPowerOfSurfCOPY");
 		CancelInvoke("waitForSurfPowerOffCOPY");
 

@@ -14,6 +14,8 @@ public class TapObjectShakeOnVisible : MonoBehaviour {
 	void OnBecameVisible()
 	{
 		enabled = true;
+		// A chain still waiting from the last time in view ends here, so only one runs.
+		StopAllCoroutines();
 		StartCoroutine(WaitForSomeTimeForShake());
 	}
 

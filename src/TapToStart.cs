@@ -30,13 +30,15 @@ public class TapToStart : MonoBehaviour {
 	public GameOverPlayerAnimation gameOverAnimationScript;
 
 	/// <summary>
-	/// Falls back to scene 0 when the promotion singleton has not been created yet.
+	/// Falls back to scene 0 when the promotion singleton has not been created yet, and stays
+	/// disabled so that Start does not run without it.
 	/// </summary>
 	void Awake()
 	{
 		if (PRIDALIN.Promotion.PRIDALINPromotion.Instance == null)
 		{
 			Application.LoadLevel (0);
+			enabled = false;
 		}
 	}
 

@@ -154,6 +154,10 @@ public class JobTests : GameTest
         game.Wait(2);
         Assert.Equal(speed + 1, PlayerMove_V_2.speed);
         Assert.InRange(Object("MainCamera").GetComponent<Camera>().fieldOfView, 65f, 65.2f);
+        // The surf copy taken during a surf keeps one +1, as only one expiry is left to undo it.
+        powers.SurfBoardPowerCopyObject.transform.position = Runner.position;
+        game.Wait(1);
+        Assert.Equal(speed + 1, PlayerMove_V_2.speed);
     }
 
     [Fact]
@@ -348,6 +352,9 @@ public class JobTests : GameTest
         Do("tap ResumeButton", "wait 4");
         SetPref("Mission_2_Completion", 1);
         SetPref("Mission_3_Completion", 1);
+        // All three done raises this run's multiplier once, however often it is paused.
+        Do("tap PauseButton", "tap ResumeButton", "wait 4", "tap PauseButton", "tap ResumeButton", "wait 4");
+        Assert.Equal(2, PlayerMove_V_2.ScoreMultiplierVariable2x);
         Crash();
         Assert.Equal(2, Pref("CurrentScoreMultiplier"));
         Assert.Equal(0, Pref("Mission_1_Completion"));
@@ -449,6 +456,7 @@ public class JobTests : GameTest
         game.Wait(0.6f);
         Assert.NotEqual(finger, Object("HelpFinger").transform.position.x);
         Assert.NotEqual(hand, Object("HelpHand").transform.position.x);
+        Assert.InRange(Object("HelpHand").transform.position.x, 2f, 3f);
         Assert.Null(tapText.GetComponent<iTween>());
         Assert.Equal(place.x, tapText.localPosition.x);
         Object("Train").SetActive(false);

@@ -76,6 +76,11 @@ namespace UnityEngine
             return coroutine;
         }
 
+        public void StopAllCoroutines()
+        {
+            coroutines.Clear();
+        }
+
         internal void Step(Coroutine coroutine)
         {
             bool more;
