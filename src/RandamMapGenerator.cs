@@ -50,12 +50,13 @@ public class RandamMapGenerator : MapGenerator {
 	public void ResetWholeGame()
 	{
 		// PowerManagerScript.Start only cancels the pending expiries, so each power still running
-		// ends here as its own expiry ends it.
+		// ends here as its own expiry ends it, no longer pending, as when it fires on time.
 		PowerManagerScript powers = PowerManagerScript.instance;
 		foreach (string expiry in powerExpiries)
 		{
 			if (powers.IsInvoking(expiry))
 			{
+				powers.CancelInvoke(expiry);
 				powers.gameObject.SendMessage(expiry, SendMessageOptions.DontRequireReceiver);
 			}
 		}

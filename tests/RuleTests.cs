@@ -189,7 +189,10 @@ public class RuleTests : GameTest
         game.Wait(1);
         Assert.Equal(-500f, RandamMapGenerator.Instance.myList[0].transform.position.z);
         Assert.True(PlayerMove_V_2.isFlyPowerOn);
+        PlaceAhead(powers.MegnetObject, 0);
+        game.Wait(0.1f);
         Do("tap PauseButton", "tap GoHomeButton");
+        Assert.False(PlayerMove_V_2.isMegnetPowerOn);
         Assert.Equal(0, PauseTime_GUI.CurrentScreenNumber);
         Assert.Equal(0f, RandamMapGenerator.Instance.myList[0].transform.position.z);
         Assert.Equal(1, MapGenerator.mapCountno);
